@@ -1,0 +1,1 @@
+CREATE TABLE "WfTracks" ("Id" int PRIMARY KEY, "EventSource" int NOT NULL);
